@@ -1,0 +1,71 @@
+namespace SyraTo
+{
+    using BQUserManagment90;
+    using ADODB;
+    using Infragistics.Win;
+    using Infragistics.Win.UltraWinEditors;
+    using Infragistics.Win.UltraWinExplorerBar;
+    using Infragistics.Win.UltraWinGrid;
+    using Microsoft.VisualBasic;
+    using Microsoft.VisualBasic.CompilerServices;
+    using System;
+    using System.Windows.Forms;
+
+    public partial class frmappointmentdialog : Form
+    {
+        /// <summary>
+        /// Checkbox reflecting whether the chosen activity is billable; set from the activity grid
+        /// row, not only by the user.
+        /// </summary>
+        internal virtual UltraCheckEditor chkbillable { get; set; }
+
+        // Methods
+        private void cmbActivity_ValueChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Any failure here (no selected row, missing cell, value not convertible) is
+                // swallowed and leaves the checkbox unchanged.
+                this.chkbillable.Checked = Conversions.ToBoolean(this.cmbActivity.SelectedRow.Cells["ActivityBillable"].Value);
+            }
+            catch (Exception ex)
+            {
+                // Sets and then clears the Visual Basic error state so Err does not keep this
+                // exception.
+                ProjectData.SetProjectError(ex);
+                Exception exception1 = ex;
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        private void cboStartTime_Leave(object sender, EventArgs e)
+        {
+            bool flag = true;
+            // The flag passed by reference starts true on each call; any change made to it is
+            // discarded.
+            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref flag));
+        }
+
+        private void cboEndTime_Leave(object sender, EventArgs e)
+        {
+            bool flag = true;
+            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref flag));
+        }
+
+        /// <summary>
+        /// Leave and LostFocus both fire on one focus change, so the duration is recalculated
+        /// twice.
+        /// </summary>
+        private void cboEndTime_LostFocus(object sender, EventArgs e)
+        {
+            bool flag = true;
+            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref flag));
+        }
+
+        private void cboStartTime_LostFocus(object sender, EventArgs e)
+        {
+            bool flag = true;
+            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref flag));
+        }
+    }
+}
