@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
@@ -16,6 +17,56 @@ namespace SyraTo
 {
     public partial class frmMain
     {
+        private void mnuNewAppointment_Click(object sender, EventArgs e)
+        {
+            new frmappointmentdialog().ShowDialog(this);
+        }
+
+        private void mnuImportEmployees_Click(object sender, EventArgs e)
+        {
+            this.fp_ImportOutlookContacts("Employee");
+        }
+
+        private void mnuImportVendors_Click(object sender, EventArgs e)
+        {
+            this.fp_ImportOutlookContacts("Vendor");
+        }
+
+        private void mnuImportClients_Click(object sender, EventArgs e)
+        {
+            this.fp_ImportOutlookContacts("Client");
+        }
+
+        /// <summary>
+        /// Adds one row to sTable (Employee, Vendor or Client) for each contact in Outlook's contacts folder.
+        /// </summary>
+        private void fp_ImportOutlookContacts(string sTable)
+        {
+            object oOutlook = Interaction.CreateObject("Outlook.Application", "");
+            object oNamespace = NewLateBinding.LateGet(oOutlook, null, "GetNamespace", new object[] { "MAPI" }, null, null, null);
+            object oFolder = NewLateBinding.LateGet(oNamespace, null, "GetDefaultFolder", new object[] { 10 }, null, null, null);
+            foreach (object oitems in (IEnumerable)NewLateBinding.LateGet(oFolder, null, "Items", new object[0], null, null, null))
+            {
+                string street = null, street2 = null, City = null, State = null, Country = null, Zip = null, phone = null, fax = null, email = null;
+                if (sTable == "Client")
+                {
+                    this.fp_ClientClientContactDetails(oitems, ref street, ref street2, ref City, ref State, ref Country, ref Zip, ref phone, ref fax, ref email);
+                }
+                else
+                {
+                    this.fp_EmployeeVendorContactDetails(oitems, ref street, ref street2, ref City, ref State, ref Country, ref Zip, ref phone, ref fax, ref email);
+                }
+                string[] sValues = new string[] { street, street2, City, State, Country, Zip, phone, fax, email };
+                object[] oValues = new object[10];
+                oValues[0] = GlobalModule.CheckIt(NewLateBinding.LateGet(oitems, null, "FullName", new object[0], null, null, null), 50);
+                for (int i = 0; i < sValues.Length; i++)
+                {
+                    oValues[i + 1] = sValues[i].Substring(1, sValues[i].Length - 2);
+                }
+                GlobalModule.ExecuteSQL("INSERT INTO " + sTable + " (Name, Street, Street2, City, State, Country, Zip, Phone, Fax, Email) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", oValues);
+            }
+        }
+
         private object fp_EmployeeVendorContactDetails(object oitems, ref string street, ref string street2, ref string City, ref string State, ref string Country, ref string Zip, ref string phone, ref string fax, ref string email)
         {
             if (Operators.ConditionalCompareObjectEqual(gDeclartion.al_EmpVenContactSettings[0], "Business", false))

@@ -20,6 +20,33 @@ namespace SyraTo
         internal virtual UltraCheckEditor chkbillable { get; set; }
 
         // Methods
+        private void frmappointmentdialog_Load(object sender, EventArgs e)
+        {
+            this.cmbActivity.DisplayMember = "ActivityID";
+            this.cmbActivity.DataSource = GlobalModule.GetDataTable("SELECT ActivityID, ActivityBillable FROM Activity");
+        }
+
+        /// <summary>
+        /// Hours from the start time to the end time, rounded to 2 places; 0 with bValid false where a
+        /// time is missing or, when bCheck is set, the end is before the start.
+        /// </summary>
+        private double fp_duration_calc(bool bCheck, ref bool bValid)
+        {
+            if (!Information.IsDate(this.cboStartTime.Text) || !Information.IsDate(this.cboEndTime.Text))
+            {
+                bValid = false;
+                return 0;
+            }
+            DateTime dtStart = Conversions.ToDate(this.cboStartTime.Text);
+            DateTime dtEnd = Conversions.ToDate(this.cboEndTime.Text);
+            if (bCheck && (DateTime.Compare(dtEnd, dtStart) < 0))
+            {
+                bValid = false;
+                return 0;
+            }
+            return Math.Round(dtEnd.Subtract(dtStart).TotalHours, 2);
+        }
+
         private void cmbActivity_ValueChanged(object sender, EventArgs e)
         {
             try
