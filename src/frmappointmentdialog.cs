@@ -52,7 +52,7 @@ namespace SyraTo
             try
             {
                 // Any failure here (no selected row, missing cell, value not convertible) is
-                // swallowed and leaves the checkbox unchanged.
+                // swallowed and clears the checkbox.
                 this.chkbillable.Checked = Conversions.ToBoolean(this.cmbActivity.SelectedRow.Cells["ActivityBillable"].Value);
             }
             catch (Exception ex)
@@ -61,6 +61,7 @@ namespace SyraTo
                 // exception.
                 ProjectData.SetProjectError(ex);
                 Exception exception1 = ex;
+                this.chkbillable.Checked = false;
                 ProjectData.ClearProjectError();
             }
         }

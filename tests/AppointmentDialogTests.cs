@@ -15,9 +15,9 @@ namespace SyraTo.Tests
                 Assert.False(dlg.chkbillable.Checked);
                 dlg.cmbActivity.SelectedIndex = dlg.cmbActivity.FindStringExact("Consulting");
                 Assert.True(dlg.chkbillable.Checked);
-                // No row selected: the handler's failure is swallowed and Billable stays as it was.
+                // No row selected: the handler's failure is swallowed and Billable is cleared.
                 dlg.cmbActivity.SelectedIndex = -1;
-                Assert.True(dlg.chkbillable.Checked);
+                Assert.False(dlg.chkbillable.Checked);
             }
         }
 
