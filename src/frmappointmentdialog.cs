@@ -60,7 +60,6 @@ namespace SyraTo
                 // Sets and then clears the Visual Basic error state so Err does not keep this
                 // exception.
                 ProjectData.SetProjectError(ex);
-                Exception exception1 = ex;
                 this.chkbillable.Checked = false;
                 ProjectData.ClearProjectError();
             }
