@@ -67,16 +67,16 @@ namespace SyraTo
 
         private void cboStartTime_Leave(object sender, EventArgs e)
         {
-            bool flag = true;
-            // The flag passed by reference starts true on each call; any change made to it is
+            bool bValid = true;
+            // bValid, passed by reference, starts true on each call; any change made to it is
             // discarded.
-            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref flag));
+            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref bValid));
         }
 
         private void cboEndTime_Leave(object sender, EventArgs e)
         {
-            bool flag = true;
-            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref flag));
+            bool bValid = true;
+            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref bValid));
         }
 
         /// <summary>
@@ -85,14 +85,14 @@ namespace SyraTo
         /// </summary>
         private void cboEndTime_LostFocus(object sender, EventArgs e)
         {
-            bool flag = true;
-            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref flag));
+            bool bValid = true;
+            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref bValid));
         }
 
         private void cboStartTime_LostFocus(object sender, EventArgs e)
         {
-            bool flag = true;
-            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref flag));
+            bool bValid = true;
+            this.txtduration.Text = Conversions.ToString(this.fp_duration_calc(true, ref bValid));
         }
     }
 }
